@@ -1,0 +1,6 @@
+namespace NetOpenX.Rest.Client.Model.Enums
+{
+    public enum JTMamulOlcuBirimi
+    {
+    }
+}
