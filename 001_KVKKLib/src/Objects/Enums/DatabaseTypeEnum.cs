@@ -1,0 +1,8 @@
+namespace KVKK.Objects.Enums
+{
+    public enum DatabaseTypeEnum
+    {
+        Sql = 1,
+        Oracle = 2
+    }
+}
