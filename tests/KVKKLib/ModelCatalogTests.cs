@@ -10,6 +10,7 @@ using Xunit;
 namespace Tests.KVKKLib
 {
     // Every test here uses the shared catalogue, so they stay in one class (run one at a time).
+    [Collection("KVKK settings and catalogue")]
     public class ModelCatalogTests
     {
         private readonly SqlServerSqlQueryGenerator _generator = new SqlServerSqlQueryGenerator();

@@ -9,21 +9,23 @@ namespace KVKK.Configuration
     {
         /// <summary>
         /// Reads the settings that ConfigurationHelper writes (connection string "kvkk";
-        /// appSettings databaseType, productType, workArea) into AppConfiguration.
+        /// appSettings databaseType, productType, workArea) into AppConfiguration. They are read
+        /// from the .config file itself, as ConfigurationHelper writes it: Mono's
+        /// ConfigurationManager.RefreshSection does not reload a section it has read before.
         /// </summary>
         public static void Configure()
         {
-            ConfigurationManager.RefreshSection("connectionStrings");
-            ConfigurationManager.RefreshSection("appSettings");
+            var configuration = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+            var settings = configuration.AppSettings.Settings;
 
-            string connectionString = ConfigurationManager.ConnectionStrings["kvkk"]?.ConnectionString;
+            string connectionString = configuration.ConnectionStrings.ConnectionStrings["kvkk"]?.ConnectionString;
             AppConfiguration.KvkkConnectionString = string.IsNullOrEmpty(connectionString) ? string.Empty : ConnectionStringHelper.DecryptPassword(connectionString);
 
-            int.TryParse(ConfigurationManager.AppSettings["databaseType"], out int databaseType);
-            int.TryParse(ConfigurationManager.AppSettings["productType"], out int productType);
+            int.TryParse(settings["databaseType"]?.Value, out int databaseType);
+            int.TryParse(settings["productType"]?.Value, out int productType);
             AppConfiguration.DatabaseTypeInternal = databaseType;
             AppConfiguration.ProductType = (ProductTypeEnum)productType;
-            AppConfiguration.WorkArea = ConfigurationManager.AppSettings["workArea"] ?? string.Empty;
+            AppConfiguration.WorkArea = settings["workArea"]?.Value ?? string.Empty;
 
             AppConfiguration.IsInitialized = AppConfiguration.KvkkConnectionString.Length > 0
                 && Enum.IsDefined(typeof(DatabaseTypeEnum), databaseType)

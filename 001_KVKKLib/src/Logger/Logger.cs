@@ -1,5 +1,6 @@
 using log4net;
 using log4net.Config;
+using System.Configuration;
 
 namespace KVKK.Lib.Logger
 {
@@ -20,8 +21,11 @@ namespace KVKK.Lib.Logger
             {
                 return;
             }
-            XmlConfigurator.Configure();
-            if (!LogManager.GetRepository().Configured)
+            if (ConfigurationManager.GetSection("log4net") != null)
+            {
+                XmlConfigurator.Configure();
+            }
+            else
             {
                 BasicConfigurator.Configure();
             }

@@ -20,11 +20,11 @@ namespace KVKK.Business.Integration
 
         public static PayrollIntegration Instance { get; private set; }
 
-        public ProductTypeEnum ProductType { get; }
+        private readonly ProductTypeEnum _productType;
 
         private PayrollIntegration(ProductTypeEnum productType)
         {
-            ProductType = productType;
+            _productType = productType;
         }
 
         public static void Init(ProductTypeEnum productType)
@@ -49,7 +49,7 @@ namespace KVKK.Business.Integration
             string workArea = AppConfiguration.WorkArea ?? string.Empty;
             var assembly = Assembly.GetExecutingAssembly();
             var scripts = assembly.GetManifestResourceNames()
-                .Where(name => name.StartsWith(ScriptPrefix + "Common.") || name.StartsWith(ScriptPrefix + ProductType + "."))
+                .Where(name => name.StartsWith(ScriptPrefix + "Common.") || name.StartsWith(ScriptPrefix + _productType + "."))
                 .Select(name => new { Name = name, Version = Path.GetFileNameWithoutExtension(name).Split('.').Last(), ForWorkArea = name.Contains(".WorkArea.") })
                 .Where(script => !script.ForWorkArea || AppConfiguration.ShouldRunWorkAreaBasedScripts)
                 .OrderBy(script => script.Version, StringComparer.Ordinal);
