@@ -15,6 +15,13 @@ namespace Telerik.WinControls.UI
     {
     }
 
+    /// <summary>What a date column's filter compares: the whole value or its date part.</summary>
+    public enum GridViewTimeFilteringMode
+    {
+        DateTime,
+        Date
+    }
+
     /// <summary>The grid's settings and columns, as the designer sets them.</summary>
     public class GridViewTemplate : ISupportInitialize
     {
@@ -122,6 +129,11 @@ namespace Telerik.WinControls.UI
         }
 
         public bool ReadOnly { get; set; }
+
+        /// <summary>The type of the item property shown; null for a column of the designer's.</summary>
+        public Type DataType => Property?.PropertyType;
+
+        public GridViewTimeFilteringMode FilteringMode { get; set; }
 
         /// <summary>A composite format, such as "{0: dd/MM/yyyy}", applied to the shown value.</summary>
         public string FormatString { get; set; }

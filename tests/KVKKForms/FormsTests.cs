@@ -1,0 +1,157 @@
+using KVKK.Configuration;
+using KVKK.Forms;
+using KVKK.Lib.Helpers;
+using KVKK.Objects.Catalog;
+using KVKK.Objects.Enums;
+using Microsoft.Data.ConnectionUI;
+using System;
+using System.Configuration;
+using System.Data.SqlClient;
+using System.Linq;
+using Telerik.WinControls.UI;
+using Tests.SqlServer;
+using Xunit;
+using static Tests.KVKKForms.Ui;
+
+namespace Tests.KVKKForms
+{
+    /// <summary>
+    /// The program's screens as its user drives them, against the SQL Server stand-in: the start
+    /// with its configuration screen (K1) and the permission screen of the main window (K2).
+    /// </summary>
+    [Collection("KVKK settings and catalogue")]
+    public class FormsTests : IClassFixture<SqlServerFixture>
+    {
+        private readonly SqlServerFixture _server;
+
+        public FormsTests(SqlServerFixture server) => _server = server;
+
+        private static string Catalog(ProductTypeEnum product) => product == ProductTypeEnum.Payroll ? "PAYROLL" : "NETSISPAYROLL";
+
+        /// <summary>
+        /// A first start: the configuration screen, saved once without a connection, then with the
+        /// product and the stand-in chosen in the connection dialog. Returns whether the work area
+        /// showed.
+        /// </summary>
+        private bool FirstStart(Ui ui, ProductTypeEnum product)
+        {
+            ConfigurationHelper.UpdateConnString("kvkk", "");
+            ConfigurationHelper.UpdateAppSetting("productType", "");
+            bool workAreaShown = false;
+            ui.On<DataConnectionDialog>(dialog =>
+            {
+                var builder = new SqlConnectionStringBuilder(_server.ConnectionString(Catalog(product)));
+                dialog.Controls["server"].Text = builder.DataSource;
+                dialog.Controls["database"].Text = builder.InitialCatalog;
+                dialog.Controls["user"].Text = builder.UserID;
+                dialog.Controls["password"].Text = builder.Password;
+                dialog.DialogResult = System.Windows.Forms.DialogResult.OK;
+            });
+            ui.On<ConfigurationForm>(form =>
+            {
+                Click(form, "saveConfigRadButton");
+                Get<RadDropDownList>(form, "ProductTypeRadDropDown").SelectedValue = product.ToString();
+                workAreaShown = Get<RadDropDownList>(form, "radDropDownListWorkArea").Visible;
+                Click(form, "dbRadButton");
+                Click(form, "saveConfigRadButton");
+            });
+            Assert.True(Program.Start());
+            return workAreaShown;
+        }
+
+        [Theory]
+        [InlineData(ProductTypeEnum.Payroll, "1", "LH_$V(Firm)_")]
+        [InlineData(ProductTypeEnum.Netsis, "", "TBL")]
+        public void K1_FirstStartSavesTheConfigurationOfEachProduct(ProductTypeEnum product, string workArea, string tablePrefix)
+        {
+            bool workAreaShown = false;
+            var ui = Run(u => workAreaShown = FirstStart(u, product));
+
+            Assert.Equal(new[] { "Veritabanı bağlantısı boş olamaz." }, ui.Messages);
+            Assert.Equal(product == ProductTypeEnum.Payroll, workAreaShown);
+            var settings = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+            Assert.Equal(_server.ConnectionString(Catalog(product)), ConnectionStringHelper.DecryptPassword(settings.ConnectionStrings.ConnectionStrings["kvkk"].ConnectionString));
+            Assert.Equal(new[] { "1", ((int)product).ToString(), workArea },
+                new[] { "databaseType", "productType", "workArea" }.Select(key => settings.AppSettings.Settings[key].Value));
+            Assert.True(AppConfiguration.IsInitialized);
+            Assert.Equal(2, Execute(product, "SELECT COUNT(*) FROM KVKK_SCRIPT_VERSION"));
+            Assert.NotEmpty(ModelCatalogRepository.Model);
+            Assert.All(ModelCatalogRepository.Model, model => Assert.StartsWith(tablePrefix, model.TableColumnModelList[0].TableName));
+        }
+
+        [Theory]
+        [InlineData(ProductTypeEnum.Payroll)]
+        [InlineData(ProductTypeEnum.Netsis)]
+        public void K2_PermissionsOfAnEmployeeAreAddedListedUpdatedAndDeleted(ProductTypeEnum product)
+        {
+            string[] descriptions = null;
+            bool[] ticks = null;
+            var ui = Run(u =>
+            {
+                FirstStart(u, product);
+                Assert.True(Program.Start());
+                var main = new MainForm();
+                main.Show();
+                var screen = Get<PersonelDataManagementUserControl>(main, "personelDataManagementUserControl");
+                var grid = Get<RadGridView>(screen, "radGridPermissionRecord");
+
+                u.On<EmployeeLookupForm>(form =>
+                {
+                    var employees = Get<RadGridView>(form, "radGridEmployee");
+                    ClickCell(employees, employees.Rows.Single(row => (string)row.Cells["EmployeeId"].Value == "1"), "selectColumn");
+                });
+                Click(screen, "radButtonEmployeeLookup");
+                Assert.Equal("Ahmet Yılmaz", Get<RadLabel>(screen, "radLabelSelectedEmployee").Text);
+
+                foreach (int modelId in new[] { 2, 3 })
+                {
+                    u.On<AddPermissionForm>(form =>
+                    {
+                        Get<RadDropDownList>(form, "radDropDownListModel").SelectedValue = modelId;
+                        Click(form, "radButtonSave");
+                    });
+                    Click(screen, "radButtonAddPermission");
+                }
+                Execute(product, "UPDATE KVKK_IZINKAYITLARI SET ANONIMLESTIMI = 1 WHERE MODELID = 3");
+                Click(screen, "listPermissionRecordsButton");
+
+                // The anonymised row (field 3) can't be updated, the other is; then neither is ticked, then both.
+                u.On<UpdatePermissionForm>(form =>
+                {
+                    Get<RadTextBox>(form, "radTextBoxDescription").Text = "Güncellendi";
+                    Click(form, "radButtonSave");
+                });
+                foreach (var row in grid.Rows.OrderByDescending(row => (int)row.Cells["ModelId"].Value).ToList())
+                {
+                    ClickCell(grid, row, "updateColumn");
+                }
+                descriptions = grid.Rows.Select(row => row.Cells["ModelId"].Value + ":" + row.Cells["Description"].Value).ToArray();
+
+                Click(screen, "deletePermissionRecordButton");
+                foreach (var row in grid.Rows)
+                {
+                    ClickCell(grid, row, "checkBoxColumn");
+                }
+                ticks = grid.Rows.Select(row => row.Cells["checkBoxColumn"].Value is true).ToArray();
+                Click(screen, "deletePermissionRecordButton");
+                Click(screen, "listPermissionRecordsButton");
+                Assert.Equal(new[] { 3 }, grid.Rows.Select(row => (int)row.Cells["ModelId"].Value));
+            });
+
+            Assert.Equal(new[] { "2:Güncellendi", "3:" }, descriptions.OrderBy(d => d));
+            Assert.Equal(new[] { true, false }, ticks);
+            Assert.Equal(new[] { "Seçili kayıtları silmek istediğinize emin misiniz ?", "Silme işlemi için en az bir kayıt seçilmeli.",
+                "Seçili kayıtları silmek istediğinize emin misiniz ?" }, ui.Messages.Skip(1)); // after the first start's refusal
+        }
+
+        private object Execute(ProductTypeEnum product, string sql)
+        {
+            using (var connection = new SqlConnection(_server.ConnectionString(Catalog(product))))
+            using (var command = new SqlCommand(sql, connection))
+            {
+                connection.Open();
+                return command.ExecuteScalar();
+            }
+        }
+    }
+}
