@@ -32,9 +32,8 @@ namespace KVKK.Forms
             // 
             // personelDataManagementUserControl
             // 
-            this.personelDataManagementUserControl.Location = new System.Drawing.Point(0, 0);
+            this.personelDataManagementUserControl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.personelDataManagementUserControl.Name = "personelDataManagementUserControl";
-            this.personelDataManagementUserControl.Size = new System.Drawing.Size(1003, 512);
             this.personelDataManagementUserControl.TabIndex = 0;
             // 
             // MainForm

@@ -22,6 +22,8 @@ namespace KVKK.Forms
             this.radLabelCancelDate = new Telerik.WinControls.UI.RadLabel();
             this.radLabelDescription = new Telerik.WinControls.UI.RadLabel();
             this.radLabelSelectedEmployee = new Telerik.WinControls.UI.RadLabel();
+            this.radDropDownListModel = new Telerik.WinControls.UI.RadDropDownList();
+            this.radLabelModelValue = new Telerik.WinControls.UI.RadLabel();
             this.radCheckBoxPermission = new Telerik.WinControls.UI.RadCheckBox();
             this.radTextBoxDescription = new Telerik.WinControls.UI.RadTextBox();
             this.radButtonSave = new Telerik.WinControls.UI.RadButton();
@@ -36,6 +38,8 @@ namespace KVKK.Forms
             ((System.ComponentModel.ISupportInitialize)(this.radLabelCancelDate)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.radLabelDescription)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.radLabelSelectedEmployee)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radDropDownListModel)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabelModelValue)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.radCheckBoxPermission)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.radTextBoxDescription)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.radButtonSave)).BeginInit();
@@ -90,6 +94,20 @@ namespace KVKK.Forms
             this.radLabelSelectedEmployee.Location = new System.Drawing.Point(150, 17);
             this.radLabelSelectedEmployee.Name = "radLabelSelectedEmployee";
             this.radLabelSelectedEmployee.TabIndex = 6;
+            // 
+            // radDropDownListModel
+            // 
+            this.radDropDownListModel.DropDownStyle = Telerik.WinControls.RadDropDownStyle.DropDownList;
+            this.radDropDownListModel.Location = new System.Drawing.Point(150, 45);
+            this.radDropDownListModel.Name = "radDropDownListModel";
+            this.radDropDownListModel.Size = new System.Drawing.Size(250, 20);
+            this.radDropDownListModel.TabIndex = 20;
+            // 
+            // radLabelModelValue
+            // 
+            this.radLabelModelValue.Location = new System.Drawing.Point(150, 47);
+            this.radLabelModelValue.Name = "radLabelModelValue";
+            this.radLabelModelValue.TabIndex = 21;
             // 
             // radCheckBoxPermission
             // 
@@ -162,6 +180,8 @@ namespace KVKK.Forms
             this.Controls.Add(this.radLabelCancelDate);
             this.Controls.Add(this.radLabelDescription);
             this.Controls.Add(this.radLabelSelectedEmployee);
+            this.Controls.Add(this.radDropDownListModel);
+            this.Controls.Add(this.radLabelModelValue);
             this.Controls.Add(this.radCheckBoxPermission);
             this.Controls.Add(this.radTextBoxDescription);
             this.Controls.Add(this.radButtonSave);
@@ -180,6 +200,8 @@ namespace KVKK.Forms
             ((System.ComponentModel.ISupportInitialize)(this.radLabelCancelDate)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.radLabelDescription)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.radLabelSelectedEmployee)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radDropDownListModel)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabelModelValue)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.radCheckBoxPermission)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.radTextBoxDescription)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.radButtonSave)).EndInit();
@@ -196,6 +218,8 @@ namespace KVKK.Forms
         private Telerik.WinControls.UI.RadLabel radLabelCancelDate;
         private Telerik.WinControls.UI.RadLabel radLabelDescription;
         private Telerik.WinControls.UI.RadLabel radLabelSelectedEmployee;
+        protected Telerik.WinControls.UI.RadDropDownList radDropDownListModel;
+        protected Telerik.WinControls.UI.RadLabel radLabelModelValue;
         private Telerik.WinControls.UI.RadCheckBox radCheckBoxPermission;
         private Telerik.WinControls.UI.RadTextBox radTextBoxDescription;
         private Telerik.WinControls.UI.RadButton radButtonSave;
