@@ -38,6 +38,21 @@ namespace Tests.KVKKForms
             ConfigurationHelper.UpdateConnString("kvkk", "");
             ConfigurationHelper.UpdateAppSetting("productType", "");
             bool workAreaShown = false;
+            Configure(ui, product, form =>
+            {
+                Click(form, "saveConfigRadButton");
+                workAreaShown = Get<RadDropDownList>(form, "radDropDownListWorkArea").Visible;
+            });
+            Assert.True(Program.Start());
+            return workAreaShown;
+        }
+
+        /// <summary>
+        /// Answers the next configuration screen: the product chosen, the stand-in's database chosen
+        /// in the connection dialog, then saved; first is done on the screen before that.
+        /// </summary>
+        private void Configure(Ui ui, ProductTypeEnum product, Action<ConfigurationForm> first = null)
+        {
             ui.On<DataConnectionDialog>(dialog =>
             {
                 var builder = new SqlConnectionStringBuilder(_server.ConnectionString(Catalog(product)));
@@ -49,14 +64,11 @@ namespace Tests.KVKKForms
             });
             ui.On<ConfigurationForm>(form =>
             {
-                Click(form, "saveConfigRadButton");
                 Get<RadDropDownList>(form, "ProductTypeRadDropDown").SelectedValue = product.ToString();
-                workAreaShown = Get<RadDropDownList>(form, "radDropDownListWorkArea").Visible;
+                first?.Invoke(form);
                 Click(form, "dbRadButton");
                 Click(form, "saveConfigRadButton");
             });
-            Assert.True(Program.Start());
-            return workAreaShown;
         }
 
         [Theory]
@@ -142,6 +154,35 @@ namespace Tests.KVKKForms
             Assert.Equal(new[] { true, false }, ticks);
             Assert.Equal(new[] { "Seçili kayıtları silmek istediğinize emin misiniz ?", "Silme işlemi için en az bir kayıt seçilmeli.",
                 "Seçili kayıtları silmek istediğinize emin misiniz ?" }, ui.Messages.Skip(1)); // after the first start's refusal
+        }
+
+        [Fact]
+        public void K3_TheConfigurationScreenOfTheMainWindowStartsThePermissionScreenAfresh()
+        {
+            Run(u =>
+            {
+                FirstStart(u, ProductTypeEnum.Payroll);
+                var main = new MainForm();
+                main.Show();
+                var screen = Get<PersonelDataManagementUserControl>(main, "personelDataManagementUserControl");
+                u.On<EmployeeLookupForm>(form =>
+                {
+                    var employees = Get<RadGridView>(form, "radGridEmployee");
+                    ClickCell(employees, employees.Rows.First(), "selectColumn");
+                });
+                Click(screen, "radButtonEmployeeLookup");
+                u.On<AddPermissionForm>(form => Click(form, "radButtonSave"));
+                Click(screen, "radButtonAddPermission");
+                Assert.NotEmpty(Get<RadGridView>(screen, "radGridPermissionRecord").Rows);
+
+                Configure(u, ProductTypeEnum.Netsis);
+                Click(main, "radButtonConfiguration");
+                screen = main.Controls.OfType<PersonelDataManagementUserControl>().Single();
+                Assert.Equal("Seçiniz...", Get<RadLabel>(screen, "radLabelSelectedEmployee").Text);
+                Assert.Empty(Get<RadGridView>(screen, "radGridPermissionRecord").Rows);
+                Click(screen, "radButtonEmployeeLookup");
+                Assert.NotEqual("Seçiniz...", Get<RadLabel>(screen, "radLabelSelectedEmployee").Text);
+            });
         }
 
         private object Execute(ProductTypeEnum product, string sql)
