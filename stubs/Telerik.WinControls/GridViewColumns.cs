@@ -1,5 +1,7 @@
 // Stand-in for Telerik UI for WinForms' grid columns, template, rows and cells. A plain stand-in built on
-// System.Windows.Forms: each column wraps a DataGridViewColumn of the RadGridView's inner DataGridView.
+// System.Windows.Forms: each shown column wraps a DataGridViewColumn of the RadGridView's inner DataGridView;
+// a hidden one is taken out of it, as Mono's DataGridView counts hidden columns when it scrolls, and stops short.
+// The cells keep their values, which the inner grid's cells show.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -47,7 +49,7 @@ namespace Telerik.WinControls.UI
         public void EndInit() { }
     }
 
-    /// <summary>The grid's columns, kept in the same order as the inner DataGridView's.</summary>
+    /// <summary>The grid's columns; the shown ones are in the inner DataGridView, in the same order.</summary>
     public class GridViewColumnCollection : Collection<GridViewDataColumn>
     {
         private readonly DataGridView _grid;
@@ -70,13 +72,39 @@ namespace Telerik.WinControls.UI
         protected override void InsertItem(int index, GridViewDataColumn item)
         {
             base.InsertItem(index, item);
-            _grid.Columns.Insert(index, item.Column);
+            item.Owner = this;
+            Place(item);
         }
 
         protected override void RemoveItem(int index)
         {
-            _grid.Columns.Remove(this[index].Column);
+            if (this[index].IsShown)
+            {
+                _grid.Columns.Remove(this[index].Column);
+            }
             base.RemoveItem(index);
+        }
+
+        /// <summary>Puts a shown column into the inner grid after the shown ones before it, with its cells' values; takes a hidden one out.</summary>
+        internal void Place(GridViewDataColumn column)
+        {
+            if (column.IsShown)
+            {
+                _grid.Columns.Remove(column.Column);
+            }
+            if (!column.IsVisible)
+            {
+                return;
+            }
+            _grid.Columns.Insert(this.TakeWhile(other => other != column).Count(other => other.IsVisible), column.Column);
+            foreach (DataGridViewColumn shown in _grid.Columns)
+            {
+                shown.DisplayIndex = shown.Index;
+            }
+            foreach (DataGridViewRow row in _grid.Rows)
+            {
+                row.Cells[column.Column.Index].Value = ((GridViewRowInfo)row.Tag).Cells[column].Value;
+            }
         }
 
         protected override void ClearItems()
@@ -88,6 +116,8 @@ namespace Telerik.WinControls.UI
 
     public class GridViewDataColumn
     {
+        private bool _isVisible = true;
+
         public GridViewDataColumn()
             : this(new DataGridViewTextBoxColumn())
         {
@@ -100,6 +130,11 @@ namespace Telerik.WinControls.UI
         }
 
         internal DataGridViewColumn Column { get; }
+
+        internal GridViewColumnCollection Owner { get; set; }
+
+        /// <summary>Whether the inner grid holds the column (Mono leaves Index and DataGridView set on a removed one).</summary>
+        internal bool IsShown => Column.DataGridView?.Columns.Contains(Column) == true;
 
         /// <summary>The item property this column shows; null for a column of the designer's.</summary>
         internal PropertyInfo Property { get; set; }
@@ -118,8 +153,12 @@ namespace Telerik.WinControls.UI
 
         public bool IsVisible
         {
-            get => Column.Visible;
-            set => Column.Visible = value;
+            get => _isVisible;
+            set
+            {
+                _isVisible = value;
+                Owner?.Place(this);
+            }
         }
 
         public int Width
@@ -257,6 +296,7 @@ namespace Telerik.WinControls.UI
     public class GridViewCellInfo
     {
         private bool _readOnly;
+        private object _value;
 
         internal GridViewCellInfo(GridViewRowInfo row, GridViewDataColumn column)
         {
@@ -271,14 +311,23 @@ namespace Telerik.WinControls.UI
 
         internal GridCellElement Element { get; }
 
-        private DataGridViewCell Cell => RowInfo.Row.Cells[ColumnInfo.Column.Index];
-
-        /// <summary>Setting it writes the cell without raising RadGridView.ValueChanged.</summary>
+        /// <summary>Setting it writes the cell, and the inner grid's when the column is shown, without raising RadGridView.ValueChanged.</summary>
         public object Value
         {
-            get => RowInfo.Row.Cells[ColumnInfo.Column.Index].Value;
-            set => RowInfo.Row.Cells[ColumnInfo.Column.Index].Value = value;
+            get => _value;
+            set
+            {
+                _value = value;
+                if (ColumnInfo.IsShown)
+                {
+                    RowInfo.Row.Cells[ColumnInfo.Column.Index].Value = value;
+                }
+            }
         }
+
+        /// <summary>The value as the grid shows it, through the column's FormatString.</summary>
+        internal string Text => Value == null ? string.Empty
+            : string.IsNullOrEmpty(ColumnInfo.FormatString) ? Value.ToString() : string.Format(ColumnInfo.FormatString, Value);
 
         /// <summary>A read-only check box can't be ticked by the user.</summary>
         public bool ReadOnly

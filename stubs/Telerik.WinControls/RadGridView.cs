@@ -1,6 +1,7 @@
 // Stand-in for Telerik UI for WinForms' RadGridView: a plain stand-in built on a System.Windows.Forms
 // DataGridView. Binding a list adds, after the designer's columns, one column per public property of
-// the item type (named after it, in property order) and one row per item.
+// the item type (named after it, in property order) and one row per item. With MasterTemplate.EnableFiltering,
+// a row of text boxes above the grid filters the rows, one box above each shown column that allows filtering.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -25,12 +26,16 @@ namespace Telerik.WinControls.UI
             ReadOnly = true
         };
         private readonly List<GridViewRowInfo> _rows = new List<GridViewRowInfo>();
+        private readonly Panel _filterRow = new Panel { Dock = DockStyle.Top, Height = 22, Visible = false };
+        private readonly Dictionary<GridViewDataColumn, TextBox> _filters = new Dictionary<GridViewDataColumn, TextBox>();
         private object _dataSource;
 
         public RadGridView()
         {
             MasterTemplate = new GridViewTemplate(_grid);
             Controls.Add(_grid);
+            Controls.Add(_filterRow);
+            _grid.Paint += (sender, e) => LayOutFilterRow();
             _grid.CellFormatting += Grid_CellFormatting;
             _grid.CellClick += Grid_CellClick;
             _grid.CellPainting += Grid_CellPainting;
@@ -67,6 +72,7 @@ namespace Telerik.WinControls.UI
                 {
                     Bind(ListBindingHelper.GetListItemType(value), ListBindingHelper.GetList(value) as IEnumerable);
                 }
+                Filter();
             }
         }
 
@@ -99,11 +105,11 @@ namespace Telerik.WinControls.UI
             {
                 var row = new DataGridViewRow();
                 row.CreateCells(_grid);
+                var rowInfo = new GridViewRowInfo(this, row, item);
                 foreach (var column in Columns.Where(column => column.Property != null))
                 {
-                    row.Cells[column.Column.Index].Value = column.Property.GetValue(item);
+                    rowInfo.Cells[column].Value = column.Property.GetValue(item);
                 }
-                var rowInfo = new GridViewRowInfo(this, row, item);
                 row.Tag = rowInfo;
                 _grid.Rows.Add(row);
                 _rows.Add(rowInfo);
@@ -113,7 +119,7 @@ namespace Telerik.WinControls.UI
         private GridViewCellInfo CellAt(int rowIndex, int columnIndex)
         {
             var row = _grid.Rows[rowIndex].Tag as GridViewRowInfo;
-            return row?.Cells[columnIndex];
+            return row?.Cells[(GridViewDataColumn)_grid.Columns[columnIndex].Tag];
         }
 
         private void Grid_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
@@ -126,7 +132,7 @@ namespace Telerik.WinControls.UI
 
             if (!string.IsNullOrEmpty(cell.ColumnInfo.FormatString) && e.Value != null)
             {
-                e.Value = string.Format(cell.ColumnInfo.FormatString, e.Value);
+                e.Value = cell.Text;
                 e.FormattingApplied = true;
             }
 
@@ -162,7 +168,7 @@ namespace Telerik.WinControls.UI
 
         private GridViewCheckBoxColumn HeaderCheckBoxColumn(int columnIndex)
         {
-            return columnIndex >= 0 && Columns[columnIndex] is GridViewCheckBoxColumn column && column.EnableHeaderCheckBox ? column : null;
+            return columnIndex >= 0 && _grid.Columns[columnIndex].Tag is GridViewCheckBoxColumn column && column.EnableHeaderCheckBox ? column : null;
         }
 
         private void Grid_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
@@ -180,7 +186,8 @@ namespace Telerik.WinControls.UI
             e.Handled = true;
         }
 
-        // The header box ticks or clears every row's box, as the user would one by one.
+        // The header box ticks or clears every row's box, as the user would one by one; only the rows that the
+        // filter shows, unless CheckFilteredRows.
         private void ToggleHeaderCheckBox(int columnIndex)
         {
             var column = HeaderCheckBoxColumn(columnIndex);
@@ -190,11 +197,46 @@ namespace Telerik.WinControls.UI
             }
 
             column.HeaderChecked = !column.HeaderChecked;
-            foreach (var row in _rows)
+            foreach (var row in _rows.Where(row => column.CheckFilteredRows || row.Row.Visible))
             {
-                Tick(row.Cells[columnIndex], column.HeaderChecked);
+                Tick(row.Cells[column], column.HeaderChecked);
             }
             _grid.InvalidateCell(columnIndex, -1);
+        }
+
+        // Keeps a filter box above each shown column that allows filtering, in line with it as the grid scrolls.
+        private void LayOutFilterRow()
+        {
+            _filterRow.Visible = MasterTemplate.EnableFiltering;
+            foreach (var column in Columns.Where(column => column.AllowFiltering))
+            {
+                if (!_filters.TryGetValue(column, out var box))
+                {
+                    _filters[column] = box = new TextBox();
+                    box.TextChanged += (sender, e) => Filter();
+                    _filterRow.Controls.Add(box);
+                }
+                var bounds = column.IsShown ? _grid.GetColumnDisplayRectangle(column.Column.Index, false) : Rectangle.Empty;
+                box.Visible = !bounds.IsEmpty;
+                box.SetBounds(bounds.X, 0, bounds.Width, _filterRow.Height);
+            }
+        }
+
+        // A row is shown while each filled box's text is found in its column's shown text, case ignored, or, in a
+        // date column in Date mode, is a date equal to the value's date part.
+        private void Filter()
+        {
+            _grid.CurrentCell = null;
+            foreach (var row in _rows)
+            {
+                row.Row.Visible = _filters.Where(filter => filter.Value.Text.Length > 0).All(filter =>
+                {
+                    var cell = row.Cells[filter.Key];
+                    return cell.Text.IndexOf(filter.Value.Text, StringComparison.CurrentCultureIgnoreCase) >= 0
+                        || cell.ColumnInfo.FilteringMode == GridViewTimeFilteringMode.Date && cell.Value is DateTime date
+                            && DateTime.TryParse(filter.Value.Text, out var typed) && date.Date == typed.Date;
+                });
+            }
         }
     }
 }

@@ -107,7 +107,7 @@ namespace Tests.KVKKForms
             var inner = grid.Controls.OfType<DataGridView>().Single();
             inner.Refresh();
             typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(inner, new object[] { new DataGridViewCellEventArgs(grid.Columns.IndexOf(grid.Columns[column]), grid.Rows.IndexOf(row)) });
+                .Invoke(inner, new object[] { new DataGridViewCellEventArgs(inner.Columns[column].Index, grid.Rows.IndexOf(row)) });
         }
     }
 }
