@@ -73,6 +73,15 @@ namespace Tests.KVKKLib
             Assert.EndsWith("WHERE P.TYP != 3 AND ANONIMLESTIMI = 0 AND P.FIRMNR = 1 AND D.LOGICALREF = '2' AND IZ.OZLUKID = '15'", Flat(builder.ToString()));
         }
 
+        [Fact]
+        public void L4_AnonymisationGridsOfBothProductsNameTheSameColumns()
+        {
+            string Aliases(string sql) => string.Join(",", Regex.Matches(sql, @" AS (\w+)").Cast<Match>().Select(m => m.Groups[1].Value));
+
+            Assert.Equal("FIRMCODE,FIRMNAME,COMPANYCODE,REGISTRATIONID", Aliases(_generator.GeneratePermissionAnonymGridQueryForBP()));
+            Assert.Equal(Aliases(_generator.GeneratePermissionAnonymGridQueryForBP()), Aliases(_generator.GeneratePermissionAnonymGridQueryForNetsis()));
+        }
+
         [Theory]
         [InlineData("Get")]
         [InlineData("Update")]

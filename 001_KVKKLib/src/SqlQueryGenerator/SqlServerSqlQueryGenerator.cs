@@ -229,7 +229,7 @@ namespace KVKK.Lib.SqlQueryGenerator
             return @"SELECT DISTINCT IZ.*, 
                                  ISL.ISLETME_KODU AS FIRMCODE, 
                                  ISL.ADI AS FIRMNAME, 
-                                 SIR.ISYERI AS COMPANYNAME, 
+                                 SIR.ISYERI AS COMPANYCODE, 
                                  SIC.SICILNO AS REGISTRATIONID
                         FROM KVKK_VIEW_IZINKAYITLARI IZ
                                 INNER JOIN TBLOZLUK O
