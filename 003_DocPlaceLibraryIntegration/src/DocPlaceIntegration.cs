@@ -19,9 +19,8 @@ namespace DocPlace.Library.Integration
         private static string appTitle = "Dorravan DocPlace";
 
         /// <summary>
-        /// Passed to every initConnection call. ExportDocuments overwrites both fields with 1 and
-        /// true and does not restore them, so later OpenDocPlace calls use those values until the
-        /// setters are called again.
+        /// Passed to every initConnection call of OpenDocPlace. ExportDocuments uses its own values
+        /// and leaves these as the host set them.
         /// </summary>
         private static int appConnectionMode = 0;
         private static bool appAutoTerminateConnection = false;
@@ -143,10 +142,9 @@ namespace DocPlace.Library.Integration
         {
             try
             {
-                // Export always uses mode 1 with auto-terminate. Because these are the shared
-                // static fields, the values carry over to later OpenDocPlace calls.
-                DocPlaceIntegration.appConnectionMode = 1;
-                DocPlaceIntegration.appAutoTerminateConnection = true;
+                // Export always uses mode 1 with auto-terminate, for this call only.
+                int connectionMode = 1;
+                bool autoTerminateConnection = true;
 
                 // Export runs without the virtual UI flag and with an empty user name.
                 bool isVirtualUI = false;
@@ -169,12 +167,17 @@ namespace DocPlace.Library.Integration
                 }
                 Program program = Program.Instance;
 
+                // As in OpenDocPlace, nothing is exported when the setup stopped early.
+                if (!Program.AppInitializedSuccessfully)
+                {
+                    return false;
+                }
 
                 Program.WriteDebugLog(string.Format("QueryParams: {0}", queryParams));
                 Program.WriteDebugLog(string.Format("ExportPath: {0}", exportPath));
                 Program.WriteDebugLog(string.Format("AssemblyPath: {0}", Program.AppAssemblyPath));
 
-                isConnectionInitializedSuccessfully = DocPlaceIntegration.initConnection(isVirtualUI, userName, DocPlaceIntegration.appConnectionMode, DocPlaceIntegration.appAutoTerminateConnection);
+                isConnectionInitializedSuccessfully = DocPlaceIntegration.initConnection(isVirtualUI, userName, connectionMode, autoTerminateConnection);
 
                 if (isConnectionInitializedSuccessfully)
                 {
@@ -184,7 +187,7 @@ namespace DocPlace.Library.Integration
                     if (!result)
                     {
                         DocPlaceIntegration.terminateConnection();
-                        isConnectionInitializedSuccessfully = DocPlaceIntegration.initConnection(isVirtualUI, userName, DocPlaceIntegration.appConnectionMode, DocPlaceIntegration.appAutoTerminateConnection);
+                        isConnectionInitializedSuccessfully = DocPlaceIntegration.initConnection(isVirtualUI, userName, connectionMode, autoTerminateConnection);
                         if (isConnectionInitializedSuccessfully)
                         {
                             result = DocPlaceIntegration.exportDocuments(queryParams, exportPath);
@@ -289,11 +292,11 @@ namespace DocPlace.Library.Integration
 
         /// <summary>
         /// Returns as soon as the process starts, with no window and no shell. Exit is not
-        /// observed. A missing file throws to the caller.
+        /// observed and the Process object is released. A missing file throws to the caller.
         /// </summary>
         private static void ExecuteApp(string filePath, string args)
         {
-            new Process
+            using (Process process = new Process
             {
                 EnableRaisingEvents =
                     false,
@@ -308,7 +311,10 @@ namespace DocPlace.Library.Integration
                         Arguments =
                             args
                     }
-            }.Start();
+            })
+            {
+                process.Start();
+            }
         }
     }
 }

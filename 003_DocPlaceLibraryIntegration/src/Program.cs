@@ -133,23 +133,30 @@ namespace DocPlace.Library.Integration
                     WriteDebugLog("Versiyon aynı");
                     // With equal versions only the config file is synced, by comparing SHA-1
                     // hashes. The profile copy is overwritten when they differ but is not
-                    // recreated if it is absent. Other files are not checked.
+                    // recreated if it is absent. Other files are not checked. A copy that can't
+                    // be read or written, e.g. locked by the running application, is left as is.
                     SHA1CryptoServiceProvider sha = new SHA1CryptoServiceProvider();
                     string codeSettingsPath = Path.Combine(AppApplicationDataApplication, AppClientConfigFileName);
-                    if (File.Exists(codeSettingsPath))
+                    try
                     {
-                        byte[] codeBytes = File.ReadAllBytes(codeSettingsPath);
-                        string hashCode = Convert.ToBase64String(sha.ComputeHash(codeBytes));
-
-                        byte[] settingsBytes = File.ReadAllBytes(clientConfigFilePath);
-                        if (settingsBytes != null)
+                        if (File.Exists(codeSettingsPath))
                         {
-                            string hashSettings = Convert.ToBase64String(sha.ComputeHash(settingsBytes));
-                            if (hashCode != hashSettings)
+                            byte[] codeBytes = File.ReadAllBytes(codeSettingsPath);
+                            string hashCode = Convert.ToBase64String(sha.ComputeHash(codeBytes));
+
+                            byte[] settingsBytes = File.ReadAllBytes(clientConfigFilePath);
+                            if (settingsBytes != null)
                             {
-                                File.WriteAllBytes(codeSettingsPath, settingsBytes);
+                                string hashSettings = Convert.ToBase64String(sha.ComputeHash(settingsBytes));
+                                if (hashCode != hashSettings)
+                                {
+                                    File.WriteAllBytes(codeSettingsPath, settingsBytes);
+                                }
                             }
                         }
+                    }
+                    catch
+                    {
                     }
                 }
             }
@@ -164,7 +171,7 @@ namespace DocPlace.Library.Integration
 
         void CurrentDomain_AssemblyLoad(object sender, AssemblyLoadEventArgs args)
         {
-            WriteDebugLog(string.Format("AssemblyLoaded  - FullName:{0}, Location:{1}", args.LoadedAssembly.FullName, args.LoadedAssembly.Location));
+            WriteDebugLog(string.Format("AssemblyLoaded  - FullName:{0}, Location:{1}", args.LoadedAssembly.FullName, args.LoadedAssembly.IsDynamic ? string.Empty : args.LoadedAssembly.Location));
         }
 
         public static Program Instance
@@ -176,8 +183,8 @@ namespace DocPlace.Library.Integration
         }
 
         /// <summary>
-        /// Cached results are keyed by the loaded assembly's full name, so a hit needs the
-        /// requested name string to match exactly. Otherwise the top level of the profile folder is
+        /// Cached results are keyed by the requested name string, so a hit needs it to match
+        /// exactly. Otherwise the top level of the profile folder is
         /// searched for "&lt;simple name&gt;.dll" with a case-sensitive name compare. The file is
         /// loaded whatever version was asked for. Returning null lets the load fail normally.
         /// </summary>
@@ -197,7 +204,7 @@ namespace DocPlace.Library.Integration
             {
                 WriteDebugLog(string.Format("AssemblyLoad    - Name:{0}, RequestingAssembly:{1}", args.Name, args.RequestingAssembly));
                 result = Assembly.LoadFile(fileInfo.FullName);
-                assemblyList.Add(result.FullName, result);
+                assemblyList.Add(args.Name, result);
                 WriteDebugLog(string.Format("AssemblyListAdd - FullName:{0}", result.FullName));
                 return result;
             }

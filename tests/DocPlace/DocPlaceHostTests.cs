@@ -84,11 +84,11 @@ namespace Tests.DocPlace
         }
 
         [Fact]
-        public void ModeAndAutoTerminateReachTheNextConnectionAndExportOverridesThem()
+        public void ModeAndAutoTerminateReachTheNextConnectionsAndExportUsesItsOwn()
         {
             string output = Run("mode", "3", "autoterminate", "false", "open", Record, "close", "export", "PERSONEL::Ali Veli", root, "open", Record);
 
-            Assert.Equal(new[] { "mode 3, auto-terminate False", "mode 1, auto-terminate True", "mode 1, auto-terminate True" }, Regex.Matches(output, @"mode \d, auto-terminate \w+").Cast<Match>().Select(m => m.Value));
+            Assert.Equal(new[] { "mode 3, auto-terminate False", "mode 1, auto-terminate True", "mode 3, auto-terminate False" }, Regex.Matches(output, @"mode \d, auto-terminate \w+").Cast<Match>().Select(m => m.Value));
             Assert.Contains("DocPlace: connection closed\nclose: True", output);
         }
 
