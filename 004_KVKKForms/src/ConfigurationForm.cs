@@ -266,6 +266,11 @@ namespace KVKK.Forms
         private void ProductTypeRadDropDown_SelectedIndexChanged(object sender, Telerik.WinControls.UI.Data.PositionChangedEventArgs e)
         {
             SetWorkAreaVisibility(SelectedProductType);
+            // A database chosen before Payroll has not had its work areas read yet.
+            if (SelectedProductType == ProductTypeEnum.Payroll)
+            {
+                RefreshWorkAreaDataSource();
+            }
         }
 
         private void RefreshProductTypeDataSource()

@@ -144,6 +144,7 @@ namespace KVKK.Forms
             {
                 var addForm = new AddPermissionForm(_selectedEmployee);
                 addForm.ShowDialog();
+                addForm.Dispose();
                 RefreshGridDataSource();
             }
         }
@@ -151,18 +152,22 @@ namespace KVKK.Forms
         public void RefreshGridDataSource()
         {
             // This expects _selectedEmployee to be set. The add and update paths call it only
-            // after an employee has been chosen.
+            // after an employee has been chosen. As in the list button, the column setup is
+            // applied again after rebinding.
             radGridPermissionRecord.DataSource = _permissionBusiness.GetByEmployeeId(_selectedEmployee.EmployeeId);
+            SetGridColumnsAndRows();
         }
 
         private void radButtonEmployeeLookup_Click(object sender, EventArgs e)
         {
             var lookupForm = new EmployeeLookupForm(LookupSenderTypeEnum.PersonelDataManagement);
-            // ShowDialog blocks until the lookup closes, and the owner link is removed afterwards.
+            // ShowDialog blocks until the lookup closes, and the owner link is removed and the
+            // form released afterwards.
             var parentForm = this.FindForm();
             lookupForm.Owner = parentForm;
             lookupForm.ShowDialog();
             parentForm.RemoveOwnedForm(lookupForm);
+            lookupForm.Dispose();
         }
 
         public void SetSelectedEmployee(EmployeeLookupDTO employee)
@@ -201,6 +206,7 @@ namespace KVKK.Forms
         {
             var updateForm = new UpdatePermissionForm(permissionId);
             updateForm.ShowDialog();
+            updateForm.Dispose();
             RefreshGridDataSource();
         }
 
@@ -238,7 +244,8 @@ namespace KVKK.Forms
 
         private void radGridPermissionRecord_ValueChanged(object sender, EventArgs e)
         {
-            var args = sender as GridViewCellInfo;
+            // The sender is the editor, so the changed cell is the grid's current cell.
+            var args = radGridPermissionRecord.CurrentCell;
             if (args != null)
             {
                 bool isAnonymous = args.RowInfo.Cells["IsAnonymous"].Value.ToBool();

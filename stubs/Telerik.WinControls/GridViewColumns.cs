@@ -337,11 +337,14 @@ namespace Telerik.WinControls.UI
         }
     }
 
-    /// <summary>The shown cell passed to CellFormatting; Enabled false keeps a command cell from being clicked.</summary>
+    /// <summary>The shown cell passed to CellFormatting, or the grid's CurrentCell; Enabled false keeps a command cell from being clicked.</summary>
     public class GridCellElement
     {
+        private readonly GridViewCellInfo _cell;
+
         internal GridCellElement(GridViewCellInfo cell)
         {
+            _cell = cell;
             RowInfo = cell.RowInfo;
             ColumnInfo = cell.ColumnInfo;
         }
@@ -353,6 +356,12 @@ namespace Telerik.WinControls.UI
         public GridViewDataColumn Data => ColumnInfo;
 
         public bool Enabled { get; set; } = true;
+
+        public object Value
+        {
+            get => _cell.Value;
+            set => _cell.Value = value;
+        }
     }
 
     public class GridCommandCellElement : GridCellElement

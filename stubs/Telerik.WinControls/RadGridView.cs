@@ -29,6 +29,7 @@ namespace Telerik.WinControls.UI
         private readonly Panel _filterRow = new Panel { Dock = DockStyle.Top, Height = 22, Visible = false };
         private readonly Dictionary<GridViewDataColumn, TextBox> _filters = new Dictionary<GridViewDataColumn, TextBox>();
         private object _dataSource;
+        private GridViewCellInfo _currentCell;
 
         public RadGridView()
         {
@@ -44,8 +45,11 @@ namespace Telerik.WinControls.UI
 
         public event CellFormattingEventHandler CellFormatting;
 
-        /// <summary>Raised when the user changes a cell; the sender is its GridViewCellInfo.</summary>
+        /// <summary>Raised when the user changes a cell; the sender is the editor (here the inner grid), the cell is CurrentCell.</summary>
         public event EventHandler ValueChanged;
+
+        /// <summary>The cell that the user last changed.</summary>
+        public GridCellElement CurrentCell => _currentCell?.Element;
 
         /// <summary>Raised when the user clicks an enabled command cell; the sender is its GridCommandCellElement.</summary>
         public event CommandCellClickEventHandler CommandCellClick;
@@ -162,7 +166,8 @@ namespace Telerik.WinControls.UI
             if (!cell.ReadOnly && !Equals(cell.Value, value))
             {
                 cell.Value = value;
-                ValueChanged?.Invoke(cell, EventArgs.Empty);
+                _currentCell = cell;
+                ValueChanged?.Invoke(_grid, EventArgs.Empty);
             }
         }
 

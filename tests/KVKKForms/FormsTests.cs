@@ -53,6 +53,18 @@ namespace Tests.KVKKForms
         /// </summary>
         private void Configure(Ui ui, ProductTypeEnum product, Action<ConfigurationForm> first = null)
         {
+            AnswerConnectionDialog(ui, product);
+            ui.On<ConfigurationForm>(form =>
+            {
+                Get<RadDropDownList>(form, "ProductTypeRadDropDown").SelectedValue = product.ToString();
+                first?.Invoke(form);
+                Click(form, "dbRadButton");
+                Click(form, "saveConfigRadButton");
+            });
+        }
+
+        private void AnswerConnectionDialog(Ui ui, ProductTypeEnum product)
+        {
             ui.On<DataConnectionDialog>(dialog =>
             {
                 var builder = new SqlConnectionStringBuilder(_server.ConnectionString(Catalog(product)));
@@ -61,13 +73,6 @@ namespace Tests.KVKKForms
                 dialog.Controls["user"].Text = builder.UserID;
                 dialog.Controls["password"].Text = builder.Password;
                 dialog.DialogResult = System.Windows.Forms.DialogResult.OK;
-            });
-            ui.On<ConfigurationForm>(form =>
-            {
-                Get<RadDropDownList>(form, "ProductTypeRadDropDown").SelectedValue = product.ToString();
-                first?.Invoke(form);
-                Click(form, "dbRadButton");
-                Click(form, "saveConfigRadButton");
             });
         }
 
@@ -91,6 +96,27 @@ namespace Tests.KVKKForms
             Assert.All(ModelCatalogRepository.Model, model => Assert.StartsWith(tablePrefix, model.TableColumnModelList[0].TableName));
         }
 
+        [Fact]
+        public void K1_PayrollChosenAfterTheDatabaseReadsItsWorkAreas()
+        {
+            Run(u =>
+            {
+                ConfigurationHelper.UpdateConnString("kvkk", "");
+                ConfigurationHelper.UpdateAppSetting("productType", "");
+                AnswerConnectionDialog(u, ProductTypeEnum.Payroll);
+                u.On<ConfigurationForm>(form =>
+                {
+                    var products = Get<RadDropDownList>(form, "ProductTypeRadDropDown");
+                    products.SelectedValue = ProductTypeEnum.Netsis.ToString();
+                    Click(form, "dbRadButton");
+                    products.SelectedValue = ProductTypeEnum.Payroll.ToString();
+                    Assert.Equal("1", form.SelectedWorkArea);
+                    Click(form, "saveConfigRadButton");
+                });
+                Assert.True(Program.Start());
+            });
+        }
+
         [Theory]
         [InlineData(ProductTypeEnum.Payroll)]
         [InlineData(ProductTypeEnum.Netsis)]
@@ -102,17 +128,8 @@ namespace Tests.KVKKForms
             {
                 FirstStart(u, product);
                 Assert.True(Program.Start());
-                var main = new MainForm();
-                main.Show();
-                var screen = Get<PersonelDataManagementUserControl>(main, "personelDataManagementUserControl");
+                var screen = ShowWithEmployee(u, "1");
                 var grid = Get<RadGridView>(screen, "radGridPermissionRecord");
-
-                u.On<EmployeeLookupForm>(form =>
-                {
-                    var employees = Get<RadGridView>(form, "radGridEmployee");
-                    ClickCell(employees, employees.Rows.Single(row => (string)row.Cells["EmployeeId"].Value == "1"), "selectColumn");
-                });
-                Click(screen, "radButtonEmployeeLookup");
                 Assert.Equal("Ahmet Yılmaz", Get<RadLabel>(screen, "radLabelSelectedEmployee").Text);
 
                 foreach (int modelId in new[] { 2, 3 })
@@ -157,6 +174,31 @@ namespace Tests.KVKKForms
         }
 
         [Fact]
+        public void K2_TheHeaderBoxLeavesAnAnonymisedRowBelowTheShownOnesUnticked()
+        {
+            const string columns = "OZLUKID, ModelId, WORKAREA, IZINVARMI, IZINBASTAR, ISLEMYAPAN, ISLEMTARIHI, KAYITYAPAN, KAYITTARIHI";
+            Run(u =>
+            {
+                FirstStart(u, ProductTypeEnum.Payroll);
+                var screen = ShowWithEmployee(u, "2");
+                var grid = Get<RadGridView>(screen, "radGridPermissionRecord");
+                u.On<AddPermissionForm>(form => Click(form, "radButtonSave"));
+                Click(screen, "radButtonAddPermission");
+                for (int i = 0; i < 5; i++)
+                {
+                    Execute(ProductTypeEnum.Payroll, $"INSERT INTO KVKK_IZINKAYITLARI ({columns}) SELECT {columns} FROM KVKK_IZINKAYITLARI WHERE OZLUKID = 2");
+                }
+                Execute(ProductTypeEnum.Payroll, "UPDATE KVKK_IZINKAYITLARI SET ANONIMLESTIMI = 1 WHERE ID = (SELECT MAX(ID) FROM KVKK_IZINKAYITLARI WHERE OZLUKID = 2)");
+                Click(screen, "listPermissionRecordsButton");
+                Assert.Equal(32, grid.Rows.Count);
+
+                ClickHeader(grid, "checkBoxColumn");
+                Click(screen, "deletePermissionRecordButton");
+                Assert.Equal(new object[] { true }, grid.Rows.Select(row => row.Cells["IsAnonymous"].Value));
+            });
+        }
+
+        [Fact]
         public void K3_TheConfigurationScreenOfTheMainWindowStartsThePermissionScreenAfresh()
         {
             Run(u =>
@@ -183,6 +225,21 @@ namespace Tests.KVKKForms
                 Click(screen, "radButtonEmployeeLookup");
                 Assert.NotEqual("Seçiniz...", Get<RadLabel>(screen, "radLabelSelectedEmployee").Text);
             });
+        }
+
+        /// <summary>The main window's permission screen, with the employee of that id chosen in the lookup.</summary>
+        private static PersonelDataManagementUserControl ShowWithEmployee(Ui ui, string employeeId)
+        {
+            var main = new MainForm();
+            main.Show();
+            var screen = Get<PersonelDataManagementUserControl>(main, "personelDataManagementUserControl");
+            ui.On<EmployeeLookupForm>(form =>
+            {
+                var employees = Get<RadGridView>(form, "radGridEmployee");
+                ClickCell(employees, employees.Rows.Single(row => (string)row.Cells["EmployeeId"].Value == employeeId), "selectColumn");
+            });
+            Click(screen, "radButtonEmployeeLookup");
+            return screen;
         }
 
         private object Execute(ProductTypeEnum product, string sql)

@@ -109,5 +109,14 @@ namespace Tests.KVKKForms
             typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(inner, new object[] { new DataGridViewCellEventArgs(inner.Columns[column].Index, grid.Rows.IndexOf(row)) });
         }
+
+        /// <summary>A user's click on a grid column's header.</summary>
+        public static void ClickHeader(RadGridView grid, string column)
+        {
+            var inner = grid.Controls.OfType<DataGridView>().Single();
+            inner.Refresh();
+            typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(inner, new object[] { new DataGridViewCellMouseEventArgs(inner.Columns[column].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
+        }
     }
 }
