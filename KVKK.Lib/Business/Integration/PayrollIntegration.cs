@@ -16,7 +16,7 @@ namespace KVKK.Business.Integration
     /// </summary>
     public class PayrollIntegration
     {
-        private const string ScriptPrefix = "KVKK.Lib.src.Scripts.";
+        private const string ScriptPrefix = "KVKK.Lib.Scripts.";
 
         public static PayrollIntegration Instance { get; private set; }
 
