@@ -17,7 +17,7 @@ namespace Tests.KVKKForms
 {
     /// <summary>
     /// The program's screens as its user drives them, against the SQL Server stand-in: the start
-    /// with its configuration screen (K1) and the permission screen of the main window (K2).
+    /// with its configuration screen and the permission screen of the main window.
     /// </summary>
     [Collection("KVKK settings and catalogue")]
     public class FormsTests : IClassFixture<SqlServerFixture>
@@ -79,7 +79,7 @@ namespace Tests.KVKKForms
         [Theory]
         [InlineData(ProductTypeEnum.Payroll, "1", "LH_$V(Firm)_")]
         [InlineData(ProductTypeEnum.Netsis, "", "TBL")]
-        public void K1_FirstStartSavesTheConfigurationOfEachProduct(ProductTypeEnum product, string workArea, string tablePrefix)
+        public void FirstStartSavesTheConfigurationOfEachProduct(ProductTypeEnum product, string workArea, string tablePrefix)
         {
             bool workAreaShown = false;
             var ui = Run(u => workAreaShown = FirstStart(u, product));
@@ -97,7 +97,7 @@ namespace Tests.KVKKForms
         }
 
         [Fact]
-        public void K1_PayrollChosenAfterTheDatabaseReadsItsWorkAreas()
+        public void PayrollChosenAfterTheDatabaseReadsItsWorkAreas()
         {
             Run(u =>
             {
@@ -120,7 +120,7 @@ namespace Tests.KVKKForms
         [Theory]
         [InlineData(ProductTypeEnum.Payroll)]
         [InlineData(ProductTypeEnum.Netsis)]
-        public void K2_PermissionsOfAnEmployeeAreAddedListedUpdatedAndDeleted(ProductTypeEnum product)
+        public void PermissionsOfAnEmployeeAreAddedListedUpdatedAndDeleted(ProductTypeEnum product)
         {
             string[] descriptions = null;
             bool[] ticks = null;
@@ -128,6 +128,7 @@ namespace Tests.KVKKForms
             {
                 FirstStart(u, product);
                 Assert.True(Program.Start());
+                Execute(product, "DELETE FROM KVKK_IZINKAYITLARI WHERE OZLUKID = 1"); // the class's tests share the database
                 var screen = ShowWithEmployee(u, "1");
                 var grid = Get<RadGridView>(screen, "radGridPermissionRecord");
                 Assert.Equal("Ahmet Yılmaz", Get<RadLabel>(screen, "radLabelSelectedEmployee").Text);
@@ -174,7 +175,7 @@ namespace Tests.KVKKForms
         }
 
         [Fact]
-        public void K2_TheHeaderBoxLeavesAnAnonymisedRowBelowTheShownOnesUnticked()
+        public void TheHeaderBoxLeavesAnAnonymisedRowBelowTheShownOnesUnticked()
         {
             const string columns = "OZLUKID, ModelId, WORKAREA, IZINVARMI, IZINBASTAR, ISLEMYAPAN, ISLEMTARIHI, KAYITYAPAN, KAYITTARIHI";
             Run(u =>
@@ -199,7 +200,7 @@ namespace Tests.KVKKForms
         }
 
         [Fact]
-        public void K3_TheConfigurationScreenOfTheMainWindowStartsThePermissionScreenAfresh()
+        public void TheConfigurationScreenOfTheMainWindowStartsThePermissionScreenAfresh()
         {
             Run(u =>
             {

@@ -39,7 +39,7 @@ namespace Tests.KVKKLib
         }
 
         [Fact]
-        public void L4_VersionTableIsCreatedOnceAndEachInsertReturnsItsNewId()
+        public void VersionTableIsCreatedOnceAndEachInsertReturnsItsNewId()
         {
             using (var connection = new SqlConnection(_server.ConnectionString("VERSIONS")))
             {
@@ -69,7 +69,7 @@ namespace Tests.KVKKLib
         [InlineData(ProductTypeEnum.Payroll, 1, "2", EmployeeActiveStatusEnum.Active, 2023, "P002 Ayşe Kaya")]
         [InlineData(ProductTypeEnum.Netsis, 0, null, EmployeeActiveStatusEnum.All, 0, "S002 Ahmet Yılmaz|S003 Ayşe Kaya|S004 Mehmet Öztürk")]
         [InlineData(ProductTypeEnum.Netsis, 1, "1", EmployeeActiveStatusEnum.All, 2018, "S001 Ahmet Yılmaz")]
-        public void L4_MultipleAddEmployeeListOfEachProductOnItsSeededTables(ProductTypeEnum product, int firm, string company,
+        public void MultipleAddEmployeeListOfEachProductOnItsSeededTables(ProductTypeEnum product, int firm, string company,
             EmployeeActiveStatusEnum status, int quitYear, string expected)
         {
             var filter = new MultiplePermissionFilterDTO { FirmCode = firm, Company = company, EmployeeActiveStatus = status };

@@ -16,7 +16,7 @@ namespace Tests.KVKKLib
         private readonly SqlServerSqlQueryGenerator _generator = new SqlServerSqlQueryGenerator();
 
         [Fact]
-        public void L3_AnonymisationStatementsForACatalogueEntry()
+        public void AnonymisationStatementsForACatalogueEntry()
         {
             ModelConfigurator.Init(ProductTypeEnum.Payroll);
             var name = ModelCatalogRepository.Model.Single(m => m.Id == 2);
@@ -43,16 +43,16 @@ namespace Tests.KVKKLib
         public void FirstNotNullWithoutFilterHasNoDanglingAnd()
         {
             ModelConfigurator.Init(ProductTypeEnum.Netsis);
-            var job = ModelCatalogRepository.Model.Single(m => m.FirstItemModel?.TableName != null);
+            var entry = ModelCatalogRepository.Model.Single(m => m.FirstItemModel?.TableName != null);
 
             Assert.Equal("SELECT TOP 1 KOD FROM TBLMESLEK WHERE KOD IS NOT NULL ORDER BY KOD ASC",
-                _generator.GenerateGetFirstNotNullQuery(job.FirstItemModel));
+                _generator.GenerateGetFirstNotNullQuery(entry.FirstItemModel));
         }
 
         [Theory]
         [InlineData(ProductTypeEnum.Payroll, 108, "LH_$V(Firm)_PERSON")]
         [InlineData(ProductTypeEnum.Netsis, 55, "TBLOZLUK")]
-        public void L5_InitLoadsTheProductsCatalogue(ProductTypeEnum product, int entries, string table)
+        public void InitLoadsTheProductsCatalogue(ProductTypeEnum product, int entries, string table)
         {
             ModelConfigurator.Init(product);
 

@@ -37,7 +37,7 @@ namespace Tests.KVKKLib
         internal static string Flat(string sql) => Regex.Replace(sql, @"\s+", " ").Trim();
 
         [Fact]
-        public void L1_CrudStatementsUseTableKeyAndColumnAttributes()
+        public void CrudStatementsUseTableKeyAndColumnAttributes()
         {
             var row = new PermissionRow();
 
@@ -54,7 +54,7 @@ namespace Tests.KVKKLib
         }
 
         [Fact]
-        public void L2_UserAndRightChecksTakeTheirValuesAsParameters()
+        public void UserAndRightChecksTakeTheirValuesAsParameters()
         {
             Assert.Contains("USERNAME =@username and PASSWORD =@password", _generator.IsSsoUserValidQuery());
             Assert.Contains("KP.SSOUSERID = @ssouserid AND PP.MODUL_NO = @module AND PP.PROGRAM_NO = @program", _generator.IsSsoUserHasRightQuery());
@@ -63,7 +63,7 @@ namespace Tests.KVKKLib
         }
 
         [Fact]
-        public void L4_PermissionGridWithFilters()
+        public void PermissionGridWithFilters()
         {
             var builder = new StringBuilder(_generator.GenerateMultiplePermissionGridQueryForBP());
             var filter = new PermissionFilterDTO { FirmCode = 1, Company = "2", EmployeeId = "15", IsAnonymous = false };
@@ -74,7 +74,7 @@ namespace Tests.KVKKLib
         }
 
         [Fact]
-        public void L4_AnonymisationGridsOfBothProductsNameTheSameColumns()
+        public void AnonymisationGridsOfBothProductsNameTheSameColumns()
         {
             string Aliases(string sql) => string.Join(",", Regex.Matches(sql, @" AS (\w+)").Cast<Match>().Select(m => m.Groups[1].Value));
 
