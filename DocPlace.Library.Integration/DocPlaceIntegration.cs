@@ -235,12 +235,12 @@ namespace DocPlace.Library.Integration
         /// </summary>
         private static bool initConnection(bool isVirtualUI, string userName, int connectionMode, bool autoTerminateConnection)
         {
-            bool flag = DocPlaceConnection.Instance.InitConnection(isVirtualUI, userName, connectionMode, autoTerminateConnection);
-            if (flag)
+            bool result = DocPlaceConnection.Instance.InitConnection(isVirtualUI, userName, connectionMode, autoTerminateConnection);
+            if (result)
             {
-                flag = DocPlaceConnection.Instance.InitViewer();
+                result = DocPlaceConnection.Instance.InitViewer();
             }
-            return flag;
+            return result;
         }
 
         private static bool handleAppArgs(string[] args)
@@ -264,11 +264,11 @@ namespace DocPlace.Library.Integration
             // Matches exactly seven arguments whose first is "/LBS" (trimmed, any case) and whose
             // second is 2, e.g. "/LBS 2 a b c d e". A non-numeric second argument parses as 0 and
             // does not match.
-            if (args.Length == 7 && args[0U].Trim().ToUpperInvariant() == "/LBS")
+            if (args.Length == 7 && args[0].Trim().ToUpperInvariant() == "/LBS")
             {
-                int num = 0;
-                int.TryParse(args[1U], out num);
-                if (num == 2)
+                int commandType = 0;
+                int.TryParse(args[1], out commandType);
+                if (commandType == 2)
                 {
                     result = true;
                 }
@@ -282,12 +282,12 @@ namespace DocPlace.Library.Integration
             // strips the quotes. Example: /LBS 2 "C:\My Docs" x gives [/LBS, 2, C:\My Docs, x].
             // With an odd quote count no space qualifies and the whole string stays one element.
             // Repeated spaces produce empty elements, and an empty string gives one empty element.
-            string[] array = Regex.Split(commandArgs, "(?<=^[^\"]*(?:\"[^\"]*\"[^\"]*)*) (?=(?:[^\"]*\"[^\"]*\")*[^\"]*$)");
-            for (int i = 0; i < array.Length; i++)
+            string[] args = Regex.Split(commandArgs, "(?<=^[^\"]*(?:\"[^\"]*\"[^\"]*)*) (?=(?:[^\"]*\"[^\"]*\")*[^\"]*$)");
+            for (int i = 0; i < args.Length; i++)
             {
-                array[i] = array[i].Replace("\"", "");
+                args[i] = args[i].Replace("\"", "");
             }
-            return array;
+            return args;
         }
 
         /// <summary>

@@ -136,21 +136,21 @@ namespace DocPlace.Library.Integration
                     // recreated if it is absent. Other files are not checked. A copy that can't
                     // be read or written, e.g. locked by the running application, is left as is.
                     SHA1CryptoServiceProvider sha = new SHA1CryptoServiceProvider();
-                    string codeSettingsPath = Path.Combine(AppApplicationDataApplication, AppClientConfigFileName);
+                    string profileConfigPath = Path.Combine(AppApplicationDataApplication, AppClientConfigFileName);
                     try
                     {
-                        if (File.Exists(codeSettingsPath))
+                        if (File.Exists(profileConfigPath))
                         {
-                            byte[] codeBytes = File.ReadAllBytes(codeSettingsPath);
-                            string hashCode = Convert.ToBase64String(sha.ComputeHash(codeBytes));
+                            byte[] profileConfigBytes = File.ReadAllBytes(profileConfigPath);
+                            string profileConfigHash = Convert.ToBase64String(sha.ComputeHash(profileConfigBytes));
 
-                            byte[] settingsBytes = File.ReadAllBytes(clientConfigFilePath);
-                            if (settingsBytes != null)
+                            byte[] configBytes = File.ReadAllBytes(clientConfigFilePath);
+                            if (configBytes != null)
                             {
-                                string hashSettings = Convert.ToBase64String(sha.ComputeHash(settingsBytes));
-                                if (hashCode != hashSettings)
+                                string configHash = Convert.ToBase64String(sha.ComputeHash(configBytes));
+                                if (profileConfigHash != configHash)
                                 {
-                                    File.WriteAllBytes(codeSettingsPath, settingsBytes);
+                                    File.WriteAllBytes(profileConfigPath, configBytes);
                                 }
                             }
                         }
@@ -216,11 +216,8 @@ namespace DocPlace.Library.Integration
             Version result = null;
             if (File.Exists(filePath))
             {
-                string[] array = FileVersionInfo.GetVersionInfo(filePath).FileVersion.Split(new char[]
-				{
-					'.'
-				});
-                result = new Version(int.Parse(array[0]), int.Parse(array[1]), int.Parse(array[2]), int.Parse(array[3]));
+                string[] versionParts = FileVersionInfo.GetVersionInfo(filePath).FileVersion.Split('.');
+                result = new Version(int.Parse(versionParts[0]), int.Parse(versionParts[1]), int.Parse(versionParts[2]), int.Parse(versionParts[3]));
             }
             return result;
         }
@@ -231,12 +228,12 @@ namespace DocPlace.Library.Integration
         /// </summary>
         private static bool UpdateFiles(string sourcePath, string targetPath)
         {
-            IntPtr nPtrWnd = IntPtr.Zero;
+            IntPtr foregroundWindow = IntPtr.Zero;
             try
             {
                 try
                 {
-                    nPtrWnd = GetForegroundWindow();
+                    foregroundWindow = GetForegroundWindow();
                 }
                 catch
                 {
@@ -259,10 +256,10 @@ namespace DocPlace.Library.Integration
                     }
                 }
 
-                string[] array = Directory.GetFiles(targetPath, "DevExpress*.*");
-                for (int i = 0; i < array.Length; i++)
+                files = Directory.GetFiles(targetPath, "DevExpress*.*");
+                for (int i = 0; i < files.Length; i++)
                 {
-                    string path = array[i];
+                    string path = files[i];
                     try
                     {
                         File.Delete(path);
@@ -274,10 +271,10 @@ namespace DocPlace.Library.Integration
 
                 // Only top-level files are copied, overwriting existing ones. If the exe copy
                 // fails, the next start sees a version mismatch and copies again.
-                array = Directory.GetFiles(sourcePath);
-                for (int i = 0; i < array.Length; i++)
+                files = Directory.GetFiles(sourcePath);
+                for (int i = 0; i < files.Length; i++)
                 {
-                    string path = array[i];
+                    string path = files[i];
 
                     try
                     {
@@ -294,20 +291,20 @@ namespace DocPlace.Library.Integration
                 string versionFilePath = Path.Combine(sourcePath, versionFileName);
                 if (File.Exists(versionFilePath))
                 {
-                    EIntegrationType vt = EIntegrationType.None;
+                    EIntegrationType integrationType = EIntegrationType.None;
                     try
                     {
                         // The file must hold an enum member name or number. Unreadable or
                         // unparsable content leaves None, which still creates the shortcut.
-                        vt = (EIntegrationType)Enum.Parse(typeof(EIntegrationType), File.ReadAllText(versionFilePath));
+                        integrationType = (EIntegrationType)Enum.Parse(typeof(EIntegrationType), File.ReadAllText(versionFilePath));
                     }
                     catch
                     {
                     }
 
                     // These four types get no shortcut. None and both Pro types do.
-                    if (vt == EIntegrationType.LBSStarter || vt == EIntegrationType.LBSBasic ||
-                        vt == EIntegrationType.NETSISStarter || vt == EIntegrationType.NETSISBasic)
+                    if (integrationType == EIntegrationType.LBSStarter || integrationType == EIntegrationType.LBSBasic ||
+                        integrationType == EIntegrationType.NETSISStarter || integrationType == EIntegrationType.NETSISBasic)
                     {
                         create = false;
                     }
@@ -328,9 +325,9 @@ namespace DocPlace.Library.Integration
                 SplashForm.CloseForm(false);
                 try
                 {
-                    if (nPtrWnd != IntPtr.Zero)
+                    if (foregroundWindow != IntPtr.Zero)
                     {
-                        SetForegroundWindow(nPtrWnd);
+                        SetForegroundWindow(foregroundWindow);
                     }
                 }
                 catch
@@ -379,12 +376,12 @@ namespace DocPlace.Library.Integration
 
         private static void CreateAppDesktopShortcut(string path, string filename, string caption)
         {
-            string strDesktop = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
+            string desktopPath = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
             ShellLink shellLink = new ShellLink();
             shellLink.Target = Path.Combine(path, filename);
             shellLink.WorkingDirectory = path;
             // The caption becomes the .lnk file name on the current user's desktop.
-            shellLink.ShortCutFile = Path.Combine(strDesktop, string.Format("{0}.lnk", caption));
+            shellLink.ShortCutFile = Path.Combine(desktopPath, string.Format("{0}.lnk", caption));
             shellLink.Save();
         }
     }

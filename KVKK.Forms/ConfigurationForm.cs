@@ -143,15 +143,13 @@ namespace KVKK.Forms
                 string connectionString = new SqlConnectionStringBuilder(dataConnectionDialog.ConnectionString).ConnectionString;
                 dbTextBox.Text = ConnectionStringHelper.EncryptPassword(connectionString);
 
-                var sSql = DataSource.SqlDataSource;
-                var oSql = DataSource.OracleDataSource;
-                if (dataConnectionDialog.SelectedDataSource == sSql)
+                if (dataConnectionDialog.SelectedDataSource == DataSource.SqlDataSource)
                 {
                     // The hidden label carries the enum's integer as text. It is saved unchanged
                     // as the databaseType setting.
                     databaseTypeRadLabel.Text = ((int)DatabaseTypeEnum.Sql).ToString();
                 }
-                else if (dataConnectionDialog.SelectedDataSource == oSql)
+                else if (dataConnectionDialog.SelectedDataSource == DataSource.OracleDataSource)
                 {
                     databaseTypeRadLabel.Text = ((int)DatabaseTypeEnum.Oracle).ToString();
                 }

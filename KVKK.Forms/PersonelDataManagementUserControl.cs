@@ -245,15 +245,15 @@ namespace KVKK.Forms
         private void radGridPermissionRecord_ValueChanged(object sender, EventArgs e)
         {
             // The sender is the editor, so the changed cell is the grid's current cell.
-            var args = radGridPermissionRecord.CurrentCell;
-            if (args != null)
+            var cell = radGridPermissionRecord.CurrentCell;
+            if (cell != null)
             {
-                bool isAnonymous = args.RowInfo.Cells["IsAnonymous"].Value.ToBool();
+                bool isAnonymous = cell.RowInfo.Cells["IsAnonymous"].Value.ToBool();
                 // Any tick on an anonymized row is reset to false, so the delete loop never picks
                 // it up.
-                if (args != null && args.ColumnInfo.Name == "checkBoxColumn" && isAnonymous)
+                if (cell != null && cell.ColumnInfo.Name == "checkBoxColumn" && isAnonymous)
                 {
-                    args.Value = false;
+                    cell.Value = false;
                 }
             }
         }
